@@ -84,6 +84,7 @@ public class DialogTests {
 
     Game.Game.ctx.entityman.RemoveAll(shutdown: true);
     Assert.Contains("Missing entity", Log(() => Click("OnEvictButton")));
+    Click("OnAdaButton");
   }
 
 } // class DialogTests

@@ -96,6 +96,8 @@ namespace Game.UI.Session.InfoDialogs {
 
     protected void OnAdaButton() {
       var e = GetEntity();
+      if (e == null)
+        return;
       if (e.config.closet != null) {
         AdaReport.Show(AdaReport.Type.Utilities);
       } else {
