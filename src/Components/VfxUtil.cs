@@ -24,8 +24,7 @@ public static class VfxUtil {
   public static GameObject MakeVfxEmitter(VfxType type) {
     // An unknown type gives a null prefab name, and that failure shows up here at load time.
     var prefab = Resources.Load(GetPrefabName(type));
-    var instance = UnityEngine.Object.Instantiate(prefab) as GameObject;
-    return instance;
+    return UnityEngine.Object.Instantiate(prefab) as GameObject;
   }
 
   public static void DisableEmitter(ParticleSystem emitter) {

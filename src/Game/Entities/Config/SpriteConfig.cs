@@ -197,8 +197,7 @@ public class AnimationEntry {
   public MaterialName FindAtlasName(SpriteConfig config) {
     // NONE means the entry falls back to the sprite's own atlas.
     var hasoverride = atlas != MaterialName.NONE;
-    var choice = hasoverride ? atlas : config.atlas;
-    return choice;
+    return hasoverride ? atlas : config.atlas;
   }
 } // class AnimationEntry
 

@@ -71,7 +71,7 @@ namespace Game.UI.Session.InfoDialogs {
     protected string MakeMultilineString(IEnumerable<string> lines) {
       StringBuilder sb = StringBuilderPool.Instance.Allocate();
       foreach (string line in lines) {
-        sb.Append((line == null ? String.Empty : line)); // Avoid Append(null).
+        sb.Append(line == null ? String.Empty : line); // Avoid Append(null).
         sb.Append("\n");
       }
       return StringBuilderPool.Instance.ProduceValueAndFree(sb);
