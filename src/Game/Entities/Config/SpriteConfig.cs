@@ -157,7 +157,7 @@ public class AnimationEntry {
   public float fps;
 
   // For writing Render a little more simple values to; these are cached.
-  private float _cachedLayer;
+  private float _cachedDepth;
   private bool _hasCached;
 
   // If set to true, then reverse the direction the image faces.
@@ -183,10 +183,10 @@ public class AnimationEntry {
       if (!_hasCached) {
         // The depth is cached on first read, so changing layer afterwards does not change
         // layerdepth.
-        _cachedLayer = depths[layer];
+        _cachedDepth = depths[layer];
         _hasCached = true;
       }      
-      return _cachedLayer;
+      return _cachedDepth;
     }
   }
 
