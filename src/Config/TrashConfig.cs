@@ -8,7 +8,7 @@ public class TrashConfig : BaseConfig {
   // Only useful if you know the sprite entries have effects embedded.
   public List<string> animations;
 
-  // Used via Loc.ChatBalloon to find a string in Locug.tsv.
+  // Used via Loc.ChatBalloon to find a string in strings.tsv.
   //  * Template name in Var.Templates.
   //  * Must have variants 1,2,3 for pluralization.
   public string locname;
